@@ -1,0 +1,33 @@
+using RenneNex.Revit.FramingExtensions4D.Forms.PartConfiguration.View.Tabs.S.SerializableSettings;
+using RenneNex.Wpf.Extensions.Base;
+using RenneNex.Wpf.Extensions.Utils;
+using Ac.Mui;
+using RenneNex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.UIGroups.SheatingSettings;
+
+namespace RenneNex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.L
+{
+    /// <summary>
+    /// L-connection outer-corner/inner-sheathing tab. The pictures come from the L folder under the
+    /// "LConnectionTree_Tab1" stem.
+    /// </summary>
+    public class LOutterCornerInnerTabProvider : MouseMoveChangeImageTabBase
+    {
+
+        public LOutterCornerInnerTabProvider() : base()
+        {
+            TAG = "PartConnectionSettingsWithSecondaryTab";
+            DisplayName = Localization.GetString("globalCaptionOuterInnerSheating");
+            BaseImagePath = $"pack://application:,,,/RenneNex.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\L\\Outer-Corner-Inner-Sheating\\";
+            BaseImageName = "LConnectionTree_Tab1";
+            // Called last so the default pictures use the path and name set above.
+            SetDefaultImages();
+            
+        }
+
+        public bool IsModification { get; set; } = false;
+
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+
+namespace RenneNex.Revit.Extentions.Common.Controls
+{
+    //Class to sort elements of the list by defaultIndex
+    public class ListViewItemSorterForDefaultIndexes :
+        IComparer<ListViewFieldsOrderListClass>
+    {
+        public int Compare(ListViewFieldsOrderListClass index1,
+            ListViewFieldsOrderListClass index2)
+        {
+            // Ascending by default position only; current position is ignored. A null entry
+            // throws.
+            return index1.defaultIndex.CompareTo(index2.defaultIndex);
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using System;
+using System.Collections.Generic;
+
+namespace RenneNex.Revit.Extentions.Forms
+{
+    public class CantReplaceWarningSwallower : IFailuresPreprocessor
+    {
+        public FailureProcessingResult
+        PreprocessFailures(
+          FailuresAccessor failuresAccessor)
+        {
+            IList<FailureResolutionType> failureResolutionTypes
+              = new List<FailureResolutionType>();
+            IList<FailureMessageAccessor> failurMessages = new List<FailureMessageAccessor>();
+            IList<FailureMessageAccessor> fma_list = failuresAccessor.GetFailureMessages();
+
+            string transactionName = failuresAccessor.GetTransactionName();
+            foreach (FailureMessageAccessor fma in fma_list)
+            {
+                // Checked first, so a message with three or more attempted resolution types always
+                // rolls back with the dialog. The first match returns, leaving later messages
+                // unchecked.
+                if (failuresAccessor.GetAttemptedResolutionTypes(fma).Count >= 3)
+                {
+                    TaskDialog.Show("Error", "Cannot resolve failures - transaction will be rolled back.");
+                    return FailureProcessingResult.ProceedWithRollBack;
+                }
+                else if (fma.GetFailureDefinitionId() ==  // "Cannot Make Type Curve Based when one or two points are coincident."
+                     BuiltInFailures.FamilyFailures.CannotMakeTypeCB)
+                {
+                    // This rollback shows no dialog.
+                    return FailureProcessingResult.ProceedWithRollBack;
+                }
+            }
+            // Reached when no message matches, including an empty list.
+            return FailureProcessingResult.Continue;
+        }
+    }
+}
