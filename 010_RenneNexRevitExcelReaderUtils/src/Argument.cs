@@ -1,9 +1,3 @@
-using RenneNex.Common.Utils.Ex;
-using RenneNex.Utilities.UI;
-using RenneNex.WPF.UI.Tstd;
-using RenneNex.WPF.UI.Util.Question;
-using RenneNex.Utilities.Common;
-using System.Windows.Controls;
 using RenneNex.Revit.ExcelReader.ViewModels;
 
 namespace RenneNex.Revit.ExcelReader.Utils

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
-using RenneNex.CollectionExtensions;
 namespace RenneNex.Geometry
 {
     public class LineComparer : IEqualityComparer<Line>

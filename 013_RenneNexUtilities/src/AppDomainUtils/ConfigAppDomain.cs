@@ -1,7 +1,6 @@
 using System;
 using RenneNex.Utilities.WebUtils;
 using Ac.Products;
-using System.Windows.Forms;
 using RenneNex.Utilities.Properties;
 using RenneNex.ProgressBar;
 

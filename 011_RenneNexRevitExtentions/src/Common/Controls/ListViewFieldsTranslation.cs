@@ -6,24 +6,24 @@ namespace RenneNex.Revit.Extentions.Common.Controls
         {
             // English returns the heading as given. Other languages look up only these three
             // headings, and any other text comes back unchanged.
-            if (Tallenex.Mui.Localization.Language=="en") return value;
+            if (Ac.Mui.Localization.Language=="en") return value;
 
             //Identity Data
             if (value == "Identity Data")
             {
-                return Tallenex.Mui.Localization.GetString("labelIdentityData", "Identity Data.");
+                return Ac.Mui.Localization.GetString("labelIdentityData", "Identity Data.");
             }
 
             //Other
             if (value == "Other")
             {
-                return Tallenex.Mui.Localization.GetString("labelOther", "Other.");
+                return Ac.Mui.Localization.GetString("labelOther", "Other.");
             }
 
             //Graphics
             if (value == "Graphics")
             {
-                return Tallenex.Mui.Localization.GetString("labelGraphics", "Graphics.");
+                return Ac.Mui.Localization.GetString("labelGraphics", "Graphics.");
             }
 
             return value;

@@ -1,0 +1,7 @@
+namespace RenneNex.Revit.ExcelReader.ViewModels
+{
+    public interface IArgument<T>
+    {
+        T Value { get; }
+    }
+}

@@ -1,0 +1,41 @@
+// Stand-in for the Revit API's UI side (Autodesk.Revit.UI, ApplicationServices): the add-in's host.
+using System;
+using System.Collections.Generic;
+using Autodesk.Revit.DB;
+
+namespace Autodesk.Revit.ApplicationServices
+{
+    public class ControlledApplication
+    {
+        private IDictionary<string, string> _libraryPaths = new Dictionary<string, string>();
+        public IDictionary<string, string> GetLibraryPaths() => new Dictionary<string, string>(_libraryPaths);
+        public void SetLibraryPaths(IDictionary<string, string> paths) { _libraryPaths = new Dictionary<string, string>(paths); }
+    }
+}
+
+namespace Autodesk.Revit.UI
+{
+    public class UIControlledApplication
+    {
+        public ApplicationServices.ControlledApplication ControlledApplication { get; } = new ApplicationServices.ControlledApplication();
+    }
+
+    public class UIDocument
+    {
+        public UIDocument(Document document) { Document = document; }
+        public Document Document { get; }
+        public View ActiveView => Document.ActiveView;
+    }
+
+    public enum TaskDialogResult { None, Ok, Cancel, Yes, No, Close }
+
+    /// <summary>Writes the dialog's text to the console instead of showing it.</summary>
+    public class TaskDialog
+    {
+        public static TaskDialogResult Show(string title, string mainInstruction)
+        {
+            Console.WriteLine(title + ": " + mainInstruction);
+            return TaskDialogResult.Close;
+        }
+    }
+}
