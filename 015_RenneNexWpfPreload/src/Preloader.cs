@@ -15,20 +15,6 @@ public static class Preloader
 	{
 		new RenneNex.Wpf.Extensions.WpfStylesPreload();
 
-		new RenneNex.Wpf.Styles.WpfStylesPreload();
-
-		new RenneNex.Wpf.Controls.Preload();
-
-		new RenneNex.Wpf.Common.Preload();
-
-		new Ac.WpfControls.IntegerUpDown();
-
-		new RenneNex.TreeListViewControl.TreeListViewCustom.TextChangedBehavior();
-
-		new RenneNex.HelpWindow.ToolTipModlessWindow.HelpItem();
-
-		new Microsoft.Xaml.Behaviors.Media.PlaySoundAction();
-		
 		// The event is built only to load the telemetry library; its values carry no meaning.
 		RenneNex.DataAnalytics.TelemetryEvent.Create("dummy", "dummy", 1);
 	}

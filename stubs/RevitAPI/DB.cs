@@ -102,3 +102,8 @@ namespace Autodesk.Revit.DB
         public IEnumerable<Element> Elements => _elements.Values;
     }
 }
+
+namespace Autodesk.Revit.DB
+{
+    public class ElementSet : List<Element> { }
+}

@@ -39,3 +39,41 @@ namespace Autodesk.Revit.UI
         }
     }
 }
+
+namespace Autodesk.Revit.UI
+{
+    public class UIApplication
+    {
+        public UIApplication(Document document) { ActiveUIDocument = new UIDocument(document); }
+        public UIDocument ActiveUIDocument { get; }
+    }
+}
+
+namespace Autodesk.Revit.UI
+{
+    public enum Result { Succeeded, Failed, Cancelled }
+
+    public class ExternalCommandData
+    {
+        public ExternalCommandData(UIApplication application) { Application = application; }
+        public UIApplication Application { get; }
+    }
+
+    /// <summary>What Revit calls when the command named in the add-in manifest is run.</summary>
+    public interface IExternalCommand
+    {
+        Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements);
+    }
+}
+
+namespace Autodesk.Revit.Attributes
+{
+    public enum TransactionMode { Manual, ReadOnly }
+
+    [AttributeUsage(AttributeTargets.Class)]
+    public class TransactionAttribute : Attribute
+    {
+        public TransactionAttribute(TransactionMode mode) { Mode = mode; }
+        public TransactionMode Mode { get; }
+    }
+}

@@ -1,12 +1,11 @@
-using Ac;
 using RenneNex.CommonControls.Services;
 using RenneNex.CommonControls.UI.RepositoriesUI.RepositoryPath.View;
 using RenneNex.LoggingUtility;
-using RenneNex.Repository.Repositories;
 using System;
 using System.IO;
 using System.Text;
 using RenneNex.Utilities;
+using AppDomainUtils = RenneNex.Utilities.AppDomainUtils;
 
 namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 {

@@ -1,9 +1,7 @@
 using System.Windows.Controls;
 using RenneNex.CommonControls.UI.TreeConfiguration.Classes;
 using RenneNex.CutOpening.Mui;
-using RenneNex.CutOpening.Structural.FittingHosted.CO_Config.CO_Views.Controls;
 using RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig.ConfigClassesVM;
-using RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig.ConfigViews.Controls;
 
 namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 {

@@ -1,6 +1,5 @@
 using RenneNex.CommonControls.UI.TreeConfiguration.Classes;
 using RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig.ConfigClassesVM;
-using RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig.ConfigViews.Controls;
 
 namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
-using RenneNex.BimCore;
 using RenneNex.CommonControls.UI.RepositoriesUI.RepositoryManager.ViewModels;
 using RenneNex.CommonControls.UI.TreeConfiguration;
 using RenneNex.Common.UI;
@@ -10,7 +9,6 @@ using RenneNex.CutOpening.Mui;
 using RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig.ConfigClassesVM;
 using RenneNex.DataAnalytics;
 using RenneNex.ElementExtentions;
-using RenneNex.Global;
 using RenneNex.Wpf.Preload;
 using Prism.Events;
 

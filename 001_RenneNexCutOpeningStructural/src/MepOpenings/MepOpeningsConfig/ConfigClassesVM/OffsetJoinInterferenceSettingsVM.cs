@@ -1,0 +1,74 @@
+namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig.ConfigClassesVM
+{
+    /// <summary>
+    /// How far the opening reaches beyond the element.
+    /// </summary>
+    public class OffsetsVM : ConfigVMBase
+    {
+        private double _offset;
+
+        public double Offset
+        {
+            get => _offset;
+            set => Set(ref _offset, value);
+        }
+    }
+
+    /// <summary>
+    /// Whether openings closer than the distance are joined into one.
+    /// </summary>
+    public class JoinOpeningsVM : ConfigVMBase
+    {
+        private bool _join;
+        private double _maxDistance;
+
+        public bool Join
+        {
+            get => _join;
+            set => Set(ref _join, value);
+        }
+
+        public double MaxDistance
+        {
+            get => _maxDistance;
+            set => Set(ref _maxDistance, value);
+        }
+    }
+
+    public class InterferenceVM : ConfigVMBase
+    {
+    }
+
+    /// <summary>
+    /// The offsets, join openings and interference settings of one kind of element.
+    /// </summary>
+    public class OffsetJoinInterferenceSettingsVM : ConfigVMBase
+    {
+        private OffsetsVM _offsets = new OffsetsVM();
+        private JoinOpeningsVM _joinOpenings = new JoinOpeningsVM();
+        private InterferenceVM _interference = new InterferenceVM();
+
+        public OffsetJoinInterferenceSettingsVM()
+        {
+            WatchParts(_offsets, _joinOpenings, _interference);
+        }
+
+        public OffsetsVM Offsets
+        {
+            get => _offsets;
+            set => SetPart(ref _offsets, value);
+        }
+
+        public JoinOpeningsVM JoinOpenings
+        {
+            get => _joinOpenings;
+            set => SetPart(ref _joinOpenings, value);
+        }
+
+        public InterferenceVM Interference
+        {
+            get => _interference;
+            set => SetPart(ref _interference, value);
+        }
+    }
+}

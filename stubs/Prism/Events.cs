@@ -1,0 +1,56 @@
+// Stand-in for Prism.Events (the package is not served here): a working publish/subscribe with
+// only the members the project calls.
+using System;
+using System.Collections.Generic;
+
+namespace Prism.Events
+{
+    public interface IEventAggregator
+    {
+        TEventType GetEvent<TEventType>() where TEventType : EventBase, new();
+    }
+
+    public abstract class EventBase
+    {
+    }
+
+    public class EventAggregator : IEventAggregator
+    {
+        private readonly Dictionary<Type, EventBase> _events = new Dictionary<Type, EventBase>();
+
+        public TEventType GetEvent<TEventType>() where TEventType : EventBase, new()
+        {
+            lock (_events)
+            {
+                if (!_events.TryGetValue(typeof(TEventType), out var existing))
+                {
+                    existing = new TEventType();
+                    _events[typeof(TEventType)] = existing;
+                }
+                return (TEventType)existing;
+            }
+        }
+    }
+
+    public class PubSubEvent<TPayload> : EventBase
+    {
+        private readonly List<Action<TPayload>> _subscribers = new List<Action<TPayload>>();
+
+        public void Subscribe(Action<TPayload> action)
+        {
+            lock (_subscribers) _subscribers.Add(action);
+        }
+
+        public void Unsubscribe(Action<TPayload> action)
+        {
+            lock (_subscribers) _subscribers.Remove(action);
+        }
+
+        public void Publish(TPayload payload)
+        {
+            Action<TPayload>[] subscribers;
+            lock (_subscribers) subscribers = _subscribers.ToArray();
+            foreach (var subscriber in subscribers) subscriber(payload);
+        }
+    }
+}
