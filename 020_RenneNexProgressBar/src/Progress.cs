@@ -11,5 +11,10 @@ namespace RenneNex.ProgressBar
         {
             CancelButtonHidden = true;
         }
+
+        public static void Hide()
+        {
+            ProgressUtilities.Hide();
+        }
     }
 }

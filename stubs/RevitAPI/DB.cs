@@ -70,6 +70,13 @@ namespace Autodesk.Revit.DB
         public ElementId Id { get; internal set; } = ElementId.InvalidElementId;
         public Document Document { get; internal set; }
         public string Name { get; set; } = string.Empty;
+        public Category Category { get; set; }
+    }
+
+    public class Category
+    {
+        public Category(string name) { Name = name; }
+        public string Name { get; }
     }
 
     public class View : Element { }

@@ -25,6 +25,23 @@ namespace Autodesk.Revit.UI
         public UIDocument(Document document) { Document = document; }
         public Document Document { get; }
         public View ActiveView => Document.ActiveView;
+        public Selection.Selection Selection { get; } = new Selection.Selection();
+    }
+
+    public interface IExternalEventHandler
+    {
+        void Execute(UIApplication app);
+        string GetName();
+    }
+
+    /// <summary>Raise runs the handler at once with the running application.</summary>
+    public class ExternalEvent
+    {
+        private readonly IExternalEventHandler _handler;
+        private ExternalEvent(IExternalEventHandler handler) { _handler = handler; }
+        public static ExternalEvent Create(IExternalEventHandler handler) => new ExternalEvent(handler);
+        public void Raise() => _handler.Execute(UIApplication.Current);
+        public void Dispose() { }
     }
 
     public enum TaskDialogResult { None, Ok, Cancel, Yes, No, Close }
@@ -44,7 +61,8 @@ namespace Autodesk.Revit.UI
 {
     public class UIApplication
     {
-        public UIApplication(Document document) { ActiveUIDocument = new UIDocument(document); }
+        public UIApplication(Document document) { ActiveUIDocument = new UIDocument(document); Current = this; }
+        internal static UIApplication Current { get; private set; }
         public UIDocument ActiveUIDocument { get; }
     }
 }
@@ -75,5 +93,15 @@ namespace Autodesk.Revit.Attributes
     {
         public TransactionAttribute(TransactionMode mode) { Mode = mode; }
         public TransactionMode Mode { get; }
+    }
+}
+
+namespace Autodesk.Revit.UI.Selection
+{
+    public class Selection
+    {
+        private ICollection<ElementId> _ids = new List<ElementId>();
+        public ICollection<ElementId> GetElementIds() => new List<ElementId>(_ids);
+        public void SetElementIds(ICollection<ElementId> ids) { _ids = new List<ElementId>(ids); }
     }
 }

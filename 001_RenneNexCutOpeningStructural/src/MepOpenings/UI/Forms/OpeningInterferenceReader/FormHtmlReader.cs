@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Linq;
-using System.Printing;
 using System.Threading;
 using System.Windows.Forms;
 using RenneNex.Common.Excecutors.AppDomainBasedStatic;
@@ -23,26 +22,14 @@ using RenneNex.CutOpening.Structural.Services;
 using RenneNex.CutOpening.Structural.Services.TableBuilderHelper;
 using RenneNex.ElementExtentions;
 using RenneNex.Global;
-using RenneNex.LoggingUtility.BaseLogic;
-using RenneNex.LoggingUtility.BaseLogic.Reporting;
 using RenneNex.ProgressBar;
-using RenneNex.Repository;
 using RenneNex.Revit.Extentions.BIDGUI.Interfaces;
 using RenneNex.Revit.Extentions.BIDGUI.Utils;
 using RenneNex.Revit.Extentions.Common;
-using RenneNex.Revit.Extentions.Common.Controls.Modify2.SideBar;
 using RenneNex.Revit.Extentions.Common.Forms;
 using RenneNex.Revit.Extentions.Structural.Dto;
-using RenneNex.Revit.Extentions.Utilities;
-using RenneNex.Revit.ExtetionsUtilities.SmartElements.FileSystemWatcher;
-using RenneNex.Revit.ExtetionsUtilities.Utils;
-using RenneNex.Revit.UnitUtilities.UnitSystem;
-using RenneNex.Revit.UnitUtilities.UnitSystem.ValueConverter;
-using RenneNex.ReviteapiUIExtensions.Common;
 using RenneNex.Utilities;
 using RenneNex.Utilities.AppDomainUtils;
-using RenneNex.Utilities.GeometricUtils;
-using RenneNex.Wpf.Common;
 using RenneNex.CutOpening.Structural.MepOpenings.UI.Forms.UC;
 using Document = Autodesk.Revit.DB.Document;
 
@@ -77,9 +64,12 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.UI.Forms.OpeningInterferenc
 
 			InitializeComponent();
 
-			// The Cancel handler is attached only at run time, not in the designer.
+			// The Cancel and Save handlers are attached only at run time, not in the designer.
 			if (!DesignMode)
+			{
 				bidData.CancelClick += bidData_CancelClick;
+				bidData.SaveClick += buttonSaveXML_Click;
+			}
 		}
 
 		public virtual void buttonSaveXML_Click(object sender, EventArgs e)
