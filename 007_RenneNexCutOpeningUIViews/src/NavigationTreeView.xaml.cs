@@ -1,17 +1,21 @@
 using System.Windows.Controls;
 using System.Windows;
-using RenneNex.CutOpening.Domain.MetaData;
-using RenneNex.CutOpening.Structural.Spatials;
 
 namespace RenneNex.CutOpening.UI.Views;
 
 public partial class NavigationTreeView : UserControl
 {
     /// <summary>
-    /// Only loads the XAML markup; the tree has no code-behind logic.
+    /// Loads the XAML markup; choosing a node hands it to the view model.
     /// </summary>
     public NavigationTreeView()
     {
         InitializeComponent();
+    }
+
+    private void Tree_SelectedItemChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
+    {
+        if (DataContext is RenneNex.CutOpening.UI.ViewModels.ManageOpeningsViewModel viewModel)
+            viewModel.SelectedNode = e.NewValue as RenneNex.CutOpening.UI.ViewModels.OpeningNodeViewModel;
     }
 }

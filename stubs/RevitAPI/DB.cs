@@ -114,3 +114,22 @@ namespace Autodesk.Revit.DB
 {
     public class ElementSet : List<Element> { }
 }
+
+namespace Autodesk.Revit.DB
+{
+    /// <summary>An opening cut into its host element.</summary>
+    public class Opening : Element
+    {
+        public Element Host { get; set; }
+    }
+
+    /// <summary>Finds the document's elements of a class.</summary>
+    public class FilteredElementCollector : IEnumerable<Element>
+    {
+        private IEnumerable<Element> _elements;
+        public FilteredElementCollector(Document document) { _elements = document.Elements; }
+        public FilteredElementCollector OfClass(Type type) { _elements = _elements.Where(type.IsInstanceOfType).ToList(); return this; }
+        public IEnumerator<Element> GetEnumerator() => _elements.GetEnumerator();
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+}

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Linq;
 
 namespace RenneNex.Wpf.Extensions.Base
 {
@@ -26,6 +25,12 @@ namespace RenneNex.Wpf.Extensions.Base
         {
             if (string.IsNullOrEmpty(error)) _errors.Remove(propertyName);
             else _errors[propertyName] = error;
+            OnPropertyChanged(nameof(HasErrors));
+        }
+
+        protected void ClearErrors()
+        {
+            _errors.Clear();
             OnPropertyChanged(nameof(HasErrors));
         }
 

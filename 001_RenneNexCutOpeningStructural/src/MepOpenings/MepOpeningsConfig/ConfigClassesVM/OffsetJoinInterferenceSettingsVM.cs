@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig.ConfigClassesVM
 {
     /// <summary>
@@ -35,8 +37,17 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig.ConfigCla
         }
     }
 
+    /// <summary>
+    /// The categories of host elements that the interference check takes in.
+    /// </summary>
     public class InterferenceVM : ConfigVMBase
     {
+        public static readonly string[] HostCategories =
+        {
+            "Walls", "Floors", "Roofs", "Ceilings", "Structural Framing", "Structural Columns", "Structural Foundations"
+        };
+
+        public List<string> Categories { get; set; } = new List<string>();
     }
 
     /// <summary>

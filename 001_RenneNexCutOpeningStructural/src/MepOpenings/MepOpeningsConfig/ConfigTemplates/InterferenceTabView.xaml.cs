@@ -11,5 +11,18 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig.ConfigTem
             // Creates the controls declared in XAML, so it must stay the constructor's first step.
             InitializeComponent();
         }
+
+        /// <summary>
+        /// Chooses the host categories of the interference settings that the button stands for.
+        /// </summary>
+        private void Categories_Click(object sender, System.Windows.RoutedEventArgs e)
+        {
+            if (!(((System.Windows.FrameworkElement)sender).Tag is ConfigClassesVM.InterferenceVM interference)) return;
+            new RenneNex.CutOpening.UI.Views.InterferenceCategories.InterferenceCategoriesSelectionMainView
+            {
+                Owner = System.Windows.Window.GetWindow(this),
+                DataContext = new RenneNex.CutOpening.UI.ViewModels.InterferenceCategoriesSelectionViewModel(ConfigClassesVM.InterferenceVM.HostCategories, interference.Categories)
+            }.ShowDialog();
+        }
     }
 }
