@@ -133,3 +133,18 @@ namespace Autodesk.Revit.DB
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
     }
 }
+
+namespace Autodesk.Revit.DB
+{
+    public class Plane
+    {
+        private Plane(XYZ normal, XYZ origin) { Normal = normal.Normalize(); Origin = origin; }
+        public XYZ Normal { get; }
+        public XYZ Origin { get; }
+        public static Plane CreateByNormalAndOrigin(XYZ normal, XYZ origin) => new Plane(normal, origin);
+    }
+
+    public class AssemblyInstance : Element { }
+    public class Dimension : Element { }
+    public class IndependentTag : Element { }
+}

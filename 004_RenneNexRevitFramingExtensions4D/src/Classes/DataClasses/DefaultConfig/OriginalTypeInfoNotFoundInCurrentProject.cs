@@ -1,5 +1,3 @@
-using RenneNex.GuI.ContouredWindow.Themes.Controls.DataGrid.DataGree.Comparers;
-using RenneNex.Repository;
 
 namespace RenneNex.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig
 {

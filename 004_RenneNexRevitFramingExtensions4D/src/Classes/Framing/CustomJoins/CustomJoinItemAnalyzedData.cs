@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using RenneNex.Geometry;
 using Autodesk.Revit.DB;
-using Transform = Autodesk.Revit.DB.Transform;
 
 namespace RenneNex.Revit.FramingExtensions4D.Classes.Framing.CustomJoins
 {
