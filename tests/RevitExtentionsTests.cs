@@ -91,5 +91,20 @@ namespace RenneNex.Tests
             Assert.That(CutOpeningMui.GetStringEn("unknownCode", "", false), Is.EqualTo(""));
             Assert.That(CutOpeningMui.GetString("unknownCode", "Given"), Is.EqualTo("Given"));
         }
+
+        [Test, NonParallelizable]
+        public void StringsComeFromTheAssemblysResourcesInAnyLanguage()
+        {
+            ConfigAppDomain.SetDesiredLanguage("de");
+            Assert.That(string.Format(CutOpeningMui.GetString("messageSaveSuccessful"), "a.xml"), Is.EqualTo("The pairs were saved to a.xml."));
+            Assert.That(CutOpeningMui.GetStringEn("messageProcessingFormTitle"), Is.EqualTo("Processing..."));
+            ConfigAppDomain.SetDesiredLanguage("en");
+
+            var form = new Form { Name = "unknownForm", Text = "Kept" };
+            form.Controls.Add(new Button { Name = "unknownButton", Text = "Button" });
+            RenneNex.SmartBrowser.Mui.SmartBrowserMui.SetControlsText(form);
+            Assert.That(new[] { form.Text, form.Controls[0].Text }, Is.EqualTo(new[] { "Kept", "Button" }));
+            Assert.That(RenneNex.SmartBrowser.Mui.SmartBrowserMui.GetString("unknownCode", "Given"), Is.EqualTo("Given"));
+        }
     }
 }
