@@ -25,6 +25,7 @@ namespace RenneNex.CutOpening.Structural.Commands
                 ConfigAppDomain.GetValue(BrowseInterferenceFileWithDetailedReportExec.LastReportFolderKey, string.Empty));
             TaskExecutor.RegisterExternalEvent(ModelessDomainName);
             form.FormClosed += (sender, e) => TaskExecutor.UnregisterExternalEvent(ModelessDomainName);
+            form.HelpRequested += form.OpenHelp;
             form.Show();
             return form;
         }
