@@ -30,11 +30,9 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.BuisnessLogic.HtmlInterfere
             "Cable Trays", "Cable Tray Fittings", "Conduits", "Conduit Fittings"
         };
 
-        private readonly CoBimCoreManager _core;
-
+        /// <param name="core">The report alone gives the pairs; the new pairs parser looks them up in the project.</param>
         public MepHtmlParser(CoBimCoreManager core)
         {
-            _core = core;
         }
 
         public List<ElementPair> Parse(string htmlFilePath)

@@ -113,15 +113,23 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.UI.Forms.UC
         /// </summary>
         public ElementPair RefillElementPairValuesByDataGridRow(DataGridViewRow row, ElementInfoCS elementInfo)
         {
-            if (COData == null || elementInfo?.AdditionalData == null
-                || !elementInfo.AdditionalData.TryGetValue(GlobalParametersOpenings.ColumnNamePairGuid, out string pairGuid))
-                return null;
-            var pair = COData.InsertedPairs.Concat(COData.ReadPairs).FirstOrDefault(p => p.PairGuid == pairGuid);
+            var pair = FindPair(elementInfo);
             if (pair == null) return null;
             pair.Offset = Read(elementInfo, GlobalParametersOpenings.ColumnNameOffset, pair.Offset);
             pair.Width = Read(elementInfo, GlobalParametersOpenings.ColumnNameWidth, pair.Width);
             pair.Height = Read(elementInfo, GlobalParametersOpenings.ColumnNameHeight, pair.Height);
             return pair;
+        }
+
+        /// <summary>
+        /// The inserted or read pair whose guid the row holds, or null.
+        /// </summary>
+        private ElementPair FindPair(ElementInfoCS elementInfo)
+        {
+            if (COData == null || elementInfo?.AdditionalData == null
+                || !elementInfo.AdditionalData.TryGetValue(GlobalParametersOpenings.ColumnNamePairGuid, out string pairGuid))
+                return null;
+            return COData.InsertedPairs.Concat(COData.ReadPairs).FirstOrDefault(p => p.PairGuid == pairGuid);
         }
 
         private static double Read(ElementInfoCS elementInfo, string column, double current)
@@ -177,16 +185,13 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.UI.Forms.UC
         public void ColorCells()
         {
             var legend = GlobalParametersOpenings.LegendColorValues();
-            var pairs = COData == null ? new List<ElementPair>() : COData.InsertedPairs.Concat(COData.ReadPairs).ToList();
             var document = DocumentHolder?.CurrentProjectDocument;
             foreach (DataGridViewRow row in dataGridView.Rows)
             {
                 var info = BidDataUtils.GetElementInfoFromDataGridRow(row, null, false);
                 if (info == null) continue;
                 Color color = dataGridView.DefaultCellStyle.BackColor;
-                if (info.Kind != nameof(PairElement)
-                    && info.AdditionalData.TryGetValue(GlobalParametersOpenings.ColumnNamePairGuid, out string pairGuid)
-                    && pairs.FirstOrDefault(p => p.PairGuid == pairGuid) is ElementPair pair)
+                if (info.Kind != nameof(PairElement) && FindPair(info) is ElementPair pair)
                     color = legend[pair.OpeningDimensionsType == OpeningSizeType.DefinedSize ? GlobalParametersOpenings.LegendDefinedSize : GlobalParametersOpenings.LegendByOffset];
                 if (document != null && document.GetElement(new ElementId(info.Id)) == null)
                     color = ColorsLegendBase.DefaultColors[ColorsLegendBase.ElementNotFound];
