@@ -105,7 +105,6 @@ namespace RenneNex.Tests
                 bidData.BidDataHolder.AllElements = pairs.ConvertElementPairsToElementInfoCSList(app.ActiveUIDocument.Document);
                 bidData.BidDataHolder.BuildTable(false, false);
                 bidData.UpdateTree();
-                bidData.ColorCells();
 
                 var guids = bidData.dataGridView.GetDistinctPairGuids();
                 Assert.That(bidData.dataGridView.Rows.Count, Is.EqualTo(4));
@@ -147,7 +146,6 @@ namespace RenneNex.Tests
                 form.bidData.COData = new CutOpeningModelData { InsertedPairs = inserted };
                 form.bidData.BidDataHolder.AllElements = inserted.ConvertElementPairsToElementInfoCSList(app.ActiveUIDocument.Document);
                 form.bidData.BidDataHolder.BuildTable(false, false);
-                form.bidData.ColorCells();
                 Assert.That(form.bidData.dataGridView.Rows.Cast<DataGridViewRow>().Select(r => r.DefaultCellStyle.BackColor),
                     Is.EqualTo(new[] { form.bidData.dataGridView.DefaultCellStyle.BackColor, ColorsLegendBase.DefaultColors[ColorsLegendBase.ElementNotFound] }));
             }

@@ -4,6 +4,7 @@ using System.IO;
 using Autodesk.Revit.UI;
 using NUnit.Framework;
 using RenneNex.LoggingUtility;
+using RenneNex.Utilities;
 using RenneNex.Utilities.AppDomainUtils;
 using RenneNex.Utilities.ColorUtilities;
 using static RenneNex.Utilities.AppDomainUtils.ApplicationData;
@@ -34,6 +35,7 @@ namespace RenneNex.Tests
 
             Assert.That(path, Does.StartWith(Path.Combine(TestSetup.AppDataRoot, "RenneNex", "Tools", "Sub")));
             Assert.That(path, Does.EndWith("a_b.xml"));
+            Assert.That(StringUtils.PrepareFileName(@"C:\Users\me\pairs.xml"), Is.EqualTo(@"C:\Users\me\pairs.xml"));
             Assert.That(Directory.Exists(Path.Combine(TestSetup.AppDataRoot, "RenneNex", "Tools", "Sub")));
         }
 

@@ -41,11 +41,6 @@ namespace Prism.Events
             lock (_subscribers) _subscribers.Add(action);
         }
 
-        public void Unsubscribe(Action<TPayload> action)
-        {
-            lock (_subscribers) _subscribers.Remove(action);
-        }
-
         public void Publish(TPayload payload)
         {
             Action<TPayload>[] subscribers;

@@ -23,22 +23,18 @@ namespace Autodesk.Revit.DB
     public class XYZ
     {
         public static readonly XYZ Zero = new XYZ(0, 0, 0);
-        public XYZ() : this(0, 0, 0) { }
         public XYZ(double x, double y, double z) { X = x; Y = y; Z = z; }
         public double X { get; }
         public double Y { get; }
         public double Z { get; }
         public double GetLength() => Math.Sqrt(X * X + Y * Y + Z * Z);
         public XYZ Normalize() { var l = GetLength(); return new XYZ(X / l, Y / l, Z / l); }
-        public double DotProduct(XYZ o) => X * o.X + Y * o.Y + Z * o.Z;
-        public XYZ CrossProduct(XYZ o) => new XYZ(Y * o.Z - Z * o.Y, Z * o.X - X * o.Z, X * o.Y - Y * o.X);
         public double DistanceTo(XYZ o) => (this - o).GetLength();
         public bool IsAlmostEqualTo(XYZ o) => IsAlmostEqualTo(o, 1e-9);
         public bool IsAlmostEqualTo(XYZ o, double tolerance) => DistanceTo(o) <= tolerance;
         public static XYZ operator +(XYZ a, XYZ b) => new XYZ(a.X + b.X, a.Y + b.Y, a.Z + b.Z);
         public static XYZ operator -(XYZ a, XYZ b) => new XYZ(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
         public static XYZ operator *(XYZ a, double d) => new XYZ(a.X * d, a.Y * d, a.Z * d);
-        public static XYZ operator /(XYZ a, double d) => new XYZ(a.X / d, a.Y / d, a.Z / d);
         public override string ToString() =>
             string.Format(CultureInfo.InvariantCulture, "({0:F9}, {1:F9}, {2:F9})", X, Y, Z);
     }
@@ -47,7 +43,6 @@ namespace Autodesk.Revit.DB
     {
         protected XYZ[] EndPoints = new XYZ[2];
         public XYZ GetEndPoint(int index) => EndPoints[index];
-        public double Length => EndPoints[0].DistanceTo(EndPoints[1]);
     }
 
     public class Line : Curve
@@ -60,13 +55,10 @@ namespace Autodesk.Revit.DB
             line.EndPoints = new[] { start, end };
             return line;
         }
-        public XYZ Direction => (EndPoints[1] - EndPoints[0]).Normalize();
     }
 
     public class Element
     {
-        public Element() { }
-        public Element(Document document) { Document = document; }
         public ElementId Id { get; internal set; } = ElementId.InvalidElementId;
         public Document Document { get; internal set; }
         public string Name { get; set; } = string.Empty;
@@ -89,7 +81,6 @@ namespace Autodesk.Revit.DB
         private readonly Dictionary<ElementId, Element> _elements = new Dictionary<ElementId, Element>();
         private int _nextId = 1000;
         public string Title { get; set; } = "Project1";
-        public string PathName { get; set; } = string.Empty;
         public View ActiveView { get; set; }
 
         public T Add<T>(T element) where T : Element
@@ -102,9 +93,6 @@ namespace Autodesk.Revit.DB
 
         public Element GetElement(ElementId id) =>
             id != null && _elements.TryGetValue(id, out var element) ? element : null;
-
-        public ICollection<ElementId> Delete(ElementId id) =>
-            _elements.Remove(id) ? new List<ElementId> { id } : new List<ElementId>();
 
         public IEnumerable<Element> Elements => _elements.Values;
     }

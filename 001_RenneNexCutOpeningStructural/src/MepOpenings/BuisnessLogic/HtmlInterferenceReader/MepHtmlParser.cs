@@ -12,7 +12,7 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.BuisnessLogic.HtmlInterfere
 {
     /// <summary>
     /// Reads Revit's interference check report (HTML). Each table row names two elements, each as
-    /// "Category : Family : Type : ID n" (a linked file's name may come first); a row with one MEP
+    /// "Category : Family : Type : id n (either case)" (a linked file's name may come first); a row with one MEP
     /// element gives a pair with that element as the cutting one.
     /// </summary>
     public class MepHtmlParser
@@ -61,7 +61,7 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.BuisnessLogic.HtmlInterfere
         {
             var parts = text.Split(new[] { " : " }, StringSplitOptions.None);
             int n = parts.Length;
-            if (n < 4 || !parts[n - 1].StartsWith("ID ") || !int.TryParse(parts[n - 1].Substring(3).Trim(), out int id)) return null;
+            if (n < 4 || !parts[n - 1].StartsWith("ID ", StringComparison.OrdinalIgnoreCase) || !int.TryParse(parts[n - 1].Substring(3).Trim(), out int id)) return null;
             return new PairElement { Category = parts[n - 4].Trim(), Family = parts[n - 3].Trim(), Type = parts[n - 2].Trim(), Id = id };
         }
     }

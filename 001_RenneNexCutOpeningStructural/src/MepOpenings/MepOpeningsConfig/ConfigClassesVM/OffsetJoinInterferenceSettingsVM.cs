@@ -7,13 +7,6 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig.ConfigCla
     /// </summary>
     public class OffsetsVM : ConfigVMBase
     {
-        private double _offset;
-
-        public double Offset
-        {
-            get => _offset;
-            set => Set(ref _offset, value);
-        }
     }
 
     /// <summary>
@@ -21,20 +14,6 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig.ConfigCla
     /// </summary>
     public class JoinOpeningsVM : ConfigVMBase
     {
-        private bool _join;
-        private double _maxDistance;
-
-        public bool Join
-        {
-            get => _join;
-            set => Set(ref _join, value);
-        }
-
-        public double MaxDistance
-        {
-            get => _maxDistance;
-            set => Set(ref _maxDistance, value);
-        }
     }
 
     /// <summary>

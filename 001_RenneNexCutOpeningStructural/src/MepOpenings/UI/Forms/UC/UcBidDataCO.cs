@@ -47,6 +47,7 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.UI.Forms.UC
                 AllowUserToDeleteRows = false,
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect
             };
+            dataGridView.DataBindingComplete += (sender, e) => ColorCells();
             treeView = new TreeView { Dock = DockStyle.Fill, HideSelection = false };
             treeView.AfterSelect += TreeView_AfterSelect;
             splitContainerTreeAndDataGridView = new SplitContainer { Dock = DockStyle.Fill, FixedPanel = FixedPanel.Panel1, SplitterDistance = 200 };
