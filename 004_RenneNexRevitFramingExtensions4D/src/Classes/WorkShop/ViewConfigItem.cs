@@ -45,7 +45,16 @@ public class ViewConfigItem
                     }
                 }
                 else
-                    view.SetViewName(viewNamePrefix + name);
+                {
+                    try
+                    {
+                        view.SetViewName(viewNamePrefix + name);
+                    }
+                    catch
+                    {
+                        // A rejected name is logged and reported by the check below.
+                    }
+                }
                 // This compares against the requested name, not the last candidate. A view that
                 // ends up with a numbered fallback name is still logged and returns false.
                 if (view.GetViewName() != viewNamePrefix + name)
