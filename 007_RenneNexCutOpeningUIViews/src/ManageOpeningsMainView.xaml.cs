@@ -33,7 +33,7 @@ public partial class ManageOpeningsMainView : Window
     {
         var viewModel = _viewModelProvider.Provide(this);
         viewModel.Close += CloseView;
-        await Dispatcher.InvokeAsync(async Task () =>
+        await await Dispatcher.InvokeAsync(async Task () =>
         {
             await viewModel.LoadData();
             // DataContext is assigned only after LoadData finishes, so bindings first see loaded
@@ -47,7 +47,10 @@ public partial class ManageOpeningsMainView : Window
 
     private void ViewClosing(object sender, CancelEventArgs e)
     {
-        var viewModel = (ManageOpeningsViewModel)this.DataContext;
+        // The view model is not assigned until its data has loaded; closing before that has
+        // nothing to ask.
+        if (this.DataContext is not ManageOpeningsViewModel viewModel)
+            return;
         // The view model can veto closing, and the window then stays open.
         if (!viewModel.CanClose())
         {
