@@ -73,6 +73,20 @@ namespace RenneNex.Tests
         }
 
         [Test]
+        public void RenameAndCopyReplaceTheTargetOnlyWhenTheSourceIsThere()
+        {
+            File.WriteAllText(GetFilePath("target.txt"), "kept");
+            RenameFile("missing.txt", "target.txt");
+            Assert.That(CopyFile2IsolatedStorage(GetFilePath("missing.txt"), "target.txt"), Is.Empty);
+            Assert.That(File.ReadAllText(GetFilePath("target.txt")), Is.EqualTo("kept"));
+
+            File.WriteAllText(GetFilePath("source.txt"), "new");
+            RenameFile("source.txt", "target.txt");
+            Assert.That(File.ReadAllText(GetFilePath("target.txt")), Is.EqualTo("new"));
+            Assert.That(File.Exists(GetFilePath("source.txt")), Is.False);
+        }
+
+        [Test]
         public void XmlIsWrittenAndReadBack()
         {
             SerializeXml(new Settings { Name = "n", Count = 3 }, "settings.xml");
@@ -171,6 +185,7 @@ namespace RenneNex.Tests
         [TestCase(2d / 3, 0, 0, 255)]
         [TestCase(5d / 6, 255, 0, 255)]
         [TestCase(0.75, 128, 0, 255)]
+        [TestCase(1d, 255, 0, 0)]
         public void HueSectors(double hue, int r, int g, int b)
         {
             var c = ColorRGB.FromHSL(hue, 1, 0.5);
@@ -182,9 +197,6 @@ namespace RenneNex.Tests
         {
             var grey = ColorRGB.FromHSLA(0.3, 0, 0.4, 5);
             Assert.That(new[] { grey.R, grey.G, grey.B, grey.A }, Is.EqualTo(new[] { 102, 102, 102, 255 }));
-
-            var fullTurn = ColorRGB.FromHSL(1, 1, 0.5);
-            Assert.That(fullTurn.R, Is.EqualTo(fullTurn.G).And.EqualTo(fullTurn.B));
 
             Assert.Throws<OverflowException>(() => ColorRGB.FromHSLA(0, 1, 0.5, -1));
         }

@@ -644,7 +644,8 @@ namespace RenneNex.Utilities.AppDomainUtils
 		}
 
 		/// <summary>
-		/// catchExceptions is not read; every exception turns into null.
+		/// Returns null when the file does not exist. Exceptions turn into null only when
+		/// catchExceptions is set.
 		/// </summary>
 		public static object DeserializeXml(Type oSerializationClass, string sFileName, bool catchExceptions)
 		{
@@ -659,7 +660,8 @@ namespace RenneNex.Utilities.AppDomainUtils
 			}
 			catch (Exception)
 			{
-
+				if (!catchExceptions)
+					throw;
 				return null;
 			}
 
@@ -681,18 +683,16 @@ namespace RenneNex.Utilities.AppDomainUtils
 		}
 
 		/// <summary>
-		/// Copy-then-delete replaces any existing target, because that target was deleted when it
-		/// was resolved. All failures are silently ignored.
+		/// Copy-then-delete replaces any existing target; a failed copy leaves the target as it was.
+		/// All failures are silently ignored.
 		/// </summary>
 		public static void RenameFile(string pathOld, string pathNew)
 		{
 			try
 			{
 				string pathOldFull = GetFileName(pathOld, false);
-				// Resolving with true deletes an existing target first, so File.Copy without
-				// overwrite does not fail on it.
-				string pathNewFull = GetFileName(pathNew, true);
-				File.Copy(pathOldFull, pathNewFull);
+				string pathNewFull = GetFileName(pathNew, false);
+				File.Copy(pathOldFull, pathNewFull, true);
 				File.Delete(pathOldFull);
 			}
 			catch (Exception)
@@ -758,14 +758,14 @@ namespace RenneNex.Utilities.AppDomainUtils
 
 		/// <summary>
 		/// Returns the destination path, or an empty string on failure. Any existing destination is
-		/// deleted first.
+		/// replaced only by a successful copy.
 		/// </summary>
 		public static string CopyFile2IsolatedStorage(string sourceFullFileName, string destinationFileName)
 		{
-			string destinationFullFileName = GetFileName(destinationFileName, true);
+			string destinationFullFileName = GetFileName(destinationFileName, false);
 			try
 			{
-				File.Copy(sourceFullFileName, destinationFullFileName);
+				File.Copy(sourceFullFileName, destinationFullFileName, true);
 				return destinationFullFileName;
 			}
 			catch

@@ -63,9 +63,9 @@ namespace RenneNex.Utilities.ColorUtilities
 			{
 				double min = L + L - max;
 				double saturation = (max - min) / max;
-				H *= 6d;
-				// Splits the hue into six 60-degree sectors. H=1 gives sextant 6, which matches no
-				// case and leaves grey (L, L, L).
+				// A full turn (H=1) is hue 0, red.
+				H = H % 1d * 6d;
+				// Splits the hue into six 60-degree sectors.
 				int sextant = (int)H;
 				double fraction = H - sextant;
 				// Equals (max - min) * fraction, the amount by which the moving channel ramps
