@@ -71,7 +71,7 @@ namespace RenneNex.Tests
             Assert.That(File.Exists(Path.Combine(_folder, "Default.xml")), "an empty folder gets the default configuration");
 
             var vm = new ConfigurationTreeWindowVM(events, null, repository.CurrentConfig);
-            vm.SAS.InsulationSettings.PipesInsulations.Insulations[0].GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesPlumbing).Interference.Categories.Add("Roofs");
+            vm.Configuration.InsulationSettings.PipesInsulations.Insulations[0].GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesPlumbing).Interference.Categories.Add("Roofs");
             vm.SaveConfig();
             var read = new RepositoryManager<ConfigurationVM>(new EventAggregator(), _folder, "Default", new DefaultInterferenceConfigFactory(), false).CurrentConfig;
             Assert.That(read.InsulationSettings.PipesInsulations.Insulations[0].GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesPlumbing).Interference.Categories, Does.Contain("Roofs"));

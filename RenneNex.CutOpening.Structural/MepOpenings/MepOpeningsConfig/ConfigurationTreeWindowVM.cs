@@ -31,36 +31,36 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 	
 
 	/// <summary>
-	/// Setting SAS changes what CollectCurrentConfiguration returns and what RefreshTabImages
+	/// Setting Configuration changes what CollectCurrentConfiguration returns and what RefreshTabImages
 	/// receives. The tree nodes keep the Data objects taken from the instance passed to the
 	/// constructor, and PropertyChanged stays hooked on that instance.
 	/// </summary>
-	public ConfigurationVM SAS
+	public ConfigurationVM Configuration
 	{
-		get { return _sas; }
-		set { _sas = value; }
+		get { return _configuration; }
+		set { _configuration = value; }
 	}
 	/// <summary>
 	/// Field initializers run before the base constructor, so until the constructor body assigns
-	/// sas this field holds a separate default instance.
+	/// configuration this field holds a separate default instance.
 	/// </summary>
-	private ConfigurationVM _sas = new ConfigurationVM();
+	private ConfigurationVM _configuration = new ConfigurationVM();
 
 	/// <summary>
-	/// The same instance goes to the base class and to _sas, so the base and this class work on one
+	/// The same instance goes to the base class and to _configuration, so the base and this class work on one
 	/// configuration object.
 	/// </summary>
 	public ConfigurationTreeWindowVM(IEventAggregator eventAggregator, DocumentContainer docH,
-			ConfigurationVM sas) : base(sas)
+			ConfigurationVM configuration) : base(configuration)
 	{
 		_eventAggregator = eventAggregator;
 
 		_docH = docH;
-		_sas = sas;
+		_configuration = configuration;
 
 			// The handler is subscribed before InitTabs runs. A PropertyChanged raised while the
 			// tree is still being built reaches a handler that walks only the nodes added so far.
-			_sas.PropertyChanged += SettingsChangeed;
+			_configuration.PropertyChanged += SettingsChanged;
 			InitTabs();
 		}
 
@@ -72,7 +72,7 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 	/// </summary>
 	private void InitTabs()
 	{
-			MainSettingsTab mainSettingsTab = new MainSettingsTab() { Data = _sas.MainSettings };
+			MainSettingsTab mainSettingsTab = new MainSettingsTab() { Data = _configuration.MainSettings };
             string mainTreeNodeHeader = CutOpeningMui.GetString("globalCaptionMainSettings", "Main Settings");
 
 			ObservableCollectionEx <ITreeViewTabProvider> tabsProviderMain = new ObservableCollectionEx<ITreeViewTabProvider>()
@@ -83,17 +83,17 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 			var mainSettingsTreeNode = new TreeViewNodeProvider(mainTreeNodeHeader, tabsProviderMain, "MainSettings")
 			{
 				ImageResourceName = "pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\MainSettings.png",
-				Data = _sas.MainSettings,
-				ShowNotificationCircle = _sas.MainSettings.ShowNotificationCircle
+				Data = _configuration.MainSettings,
+				ShowNotificationCircle = _configuration.MainSettings.ShowNotificationCircle
 			};
 
 			TreeNodes.Add(mainSettingsTreeNode);
 
 			InsulationSettingTab ductInsulations = new InsulationSettingTab("pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Side\\InsulationConfigRect.png",
-				CutOpeningMui.GetString("globalCaptionDucts", "Ducts"), "pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\ToolTips\\InsulationConfigRectToolTip.png") { Data = _sas.InsulationSettings.DuctsInsulations, ShowNotificationCircle = _sas.InsulationSettings.DuctsInsulations.ShowNotificationCircle };
+				CutOpeningMui.GetString("globalCaptionDucts", "Ducts"), "pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\ToolTips\\InsulationConfigRectToolTip.png") { Data = _configuration.InsulationSettings.DuctsInsulations, ShowNotificationCircle = _configuration.InsulationSettings.DuctsInsulations.ShowNotificationCircle };
 
 			InsulationSettingTab pipesInsulations = new InsulationSettingTab("pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Side\\InsulationConfigRound.png",
-				CutOpeningMui.GetString("globalCaptionPipes", "Pipes"), "pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\ToolTips\\InsulationConfigRoundToolTip.png") { Data = _sas.InsulationSettings.PipesInsulations, ShowNotificationCircle = _sas.InsulationSettings.PipesInsulations.ShowNotificationCircle };
+				CutOpeningMui.GetString("globalCaptionPipes", "Pipes"), "pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\ToolTips\\InsulationConfigRoundToolTip.png") { Data = _configuration.InsulationSettings.PipesInsulations, ShowNotificationCircle = _configuration.InsulationSettings.PipesInsulations.ShowNotificationCircle };
 
 			string InsulationTreeNodeHeader = CutOpeningMui.GetString("globalCaptionInsulationSettings", "Insulation Settings");
 
@@ -109,10 +109,10 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 			var insulationSettingsTreeNode = new TreeViewNodeProvider(InsulationTreeNodeHeader, tabsProviderInsulation, "InsulationSettings")
 			{
 				ImageResourceName = "pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\InsulationConfig.png",
-				Data = _sas.InsulationSettings,
+				Data = _configuration.InsulationSettings,
 				ShowNotificationCircle =
-				_sas.InsulationSettings.DuctsInsulations.ShowNotificationCircle ||
-				_sas.InsulationSettings.PipesInsulations.ShowNotificationCircle
+				_configuration.InsulationSettings.DuctsInsulations.ShowNotificationCircle ||
+				_configuration.InsulationSettings.PipesInsulations.ShowNotificationCircle
 			};
 
 			TreeNodes.Add(insulationSettingsTreeNode);
@@ -129,14 +129,14 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
             // Interference.
             var rectangularDuctsOffsetsTab = new OffsetsTab("pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Side\\RectangularDuctOpening.png",
 					CutOpeningMui.GetString("globalCaptionCutOffsets", "Cut Offsets"), "pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\ToolTips\\RectangularDuctOpeningToolTip.png") {
-        			Data = _sas.InsulationSettings.DuctsInsulations, 
-					ShowNotificationCircle = _sas.InsulationSettings
+        			Data = _configuration.InsulationSettings.DuctsInsulations, 
+					ShowNotificationCircle = _configuration.InsulationSettings
                 .DuctsInsulations.Insulations.Any(x => x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.RectangularDuctPlacementCurve)
 				!= null && x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.RectangularDuctPlacementCurve).Offsets != null && x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.RectangularDuctPlacementCurve).Offsets.ShowNotificationCircle) };
 
 			var rectangularDuctsJoinOpeningsTab = new JoinOpeningsTab() {
-				Data = _sas.InsulationSettings.DuctsInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings
+				Data = _configuration.InsulationSettings.DuctsInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings
                 .DuctsInsulations.Insulations
                 .Any(x => x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.RectangularDuctPlacementCurve) != null &&
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.RectangularDuctPlacementCurve).JoinOpenings != null &&
@@ -144,8 +144,8 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 			};
 
 			var rectangularDuctsInterferenceTab = new InterferenceTab() {
-				Data = _sas.InsulationSettings.DuctsInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings
+				Data = _configuration.InsulationSettings.DuctsInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings
                 .DuctsInsulations.Insulations
                 .Any(x => x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.RectangularDuctPlacementCurve) != null &&
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.RectangularDuctPlacementCurve).Interference != null  &&
@@ -166,8 +166,8 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 			// round. Every kind node below is built the same way.
 			var rectangularDuctsTreeNode = new TreeViewNodeProvider(rectTreeNodeHeader, rectTabsProvider, "RectangularDucts")
 			{
-				Data = _sas.RectangularDuctsConfig,
-				ShowNotificationCircle = _sas.RectangularDuctsConfig.ShowNotificationCircle,
+				Data = _configuration.RectangularDuctsConfig,
+				ShowNotificationCircle = _configuration.RectangularDuctsConfig.ShowNotificationCircle,
 				ImageResourceName = "pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\RectangularDucts.png"
 			};
 
@@ -178,15 +178,15 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 
 			var roundDuctsOffsetsTab = new OffsetsTab("pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Side\\RoundDuctOpening.png",
 					CutOpeningMui.GetString("globalCaptionCutOffsets", "Cut Offsets"), "pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\ToolTips\\RoundDuctOpeningToolTip.png") {
-				Data = _sas.InsulationSettings.DuctsInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings
+				Data = _configuration.InsulationSettings.DuctsInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings
                 .DuctsInsulations.Insulations.Any(x => x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.RoundDuctPlacementCurve)
 				!= null && x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.RoundDuctPlacementCurve).Offsets != null && x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.RoundDuctPlacementCurve).Offsets.ShowNotificationCircle)
 			};
 
 			var roundDuctsJoinOpeningsTab = new JoinOpeningsTab() {
-				Data = _sas.InsulationSettings.DuctsInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings
+				Data = _configuration.InsulationSettings.DuctsInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings
                     .DuctsInsulations.Insulations
                     .Any(x => x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.RoundDuctPlacementCurve) != null &&
                     x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.RoundDuctPlacementCurve).JoinOpenings != null &&
@@ -194,8 +194,8 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 			};
 
 			var roundDuctsInterferenceTab = new InterferenceTab() {
-				Data = _sas.InsulationSettings.DuctsInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings
+				Data = _configuration.InsulationSettings.DuctsInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings
                 .DuctsInsulations
                 .Insulations.Any(x => x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.RoundDuctPlacementCurve)
                 != null && x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.RoundDuctPlacementCurve).Interference != null && x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.RoundDuctPlacementCurve).Interference.ShowNotificationCircle)
@@ -212,8 +212,8 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 
 			var roundDuctsTreeNode = new TreeViewNodeProvider(roundTreeNodeHeader, roundTabsProvider, "RoundDucts")
 			{
-				Data = _sas.RoundDuctsConfig,
-				ShowNotificationCircle = _sas.RoundDuctsConfig.ShowNotificationCircle,
+				Data = _configuration.RoundDuctsConfig,
+				ShowNotificationCircle = _configuration.RoundDuctsConfig.ShowNotificationCircle,
 				ImageResourceName = "pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\RoundDucts.png"
 			};
 
@@ -224,22 +224,22 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 
 			var ovalDuctsOffsetsTab = new OffsetsTab("pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Side\\OvalDuctOpening.png",
 					CutOpeningMui.GetString("globalCaptionCutOffsets", "Cut Offsets"), "pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\ToolTips\\OvalDuctOpeningToolTip.png") {
-				Data = _sas.InsulationSettings.DuctsInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings.DuctsInsulations.Insulations.Any(x => x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.FlexDuctPlacementCurve)
+				Data = _configuration.InsulationSettings.DuctsInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings.DuctsInsulations.Insulations.Any(x => x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.FlexDuctPlacementCurve)
 				!= null && x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.FlexDuctPlacementCurve).Offsets != null && x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.FlexDuctPlacementCurve).Offsets.ShowNotificationCircle)
 			};
 
 			var ovalDuctsJoinOpeningsTab = new JoinOpeningsTab() {
-				Data = _sas.InsulationSettings.DuctsInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings
+				Data = _configuration.InsulationSettings.DuctsInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings
                 .DuctsInsulations.Insulations
                 .Any(x => x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.FlexDuctPlacementCurve) != null &&
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.FlexDuctPlacementCurve).JoinOpenings != null && x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.FlexDuctPlacementCurve).JoinOpenings.ShowNotificationCircle)
 			};
 
 			var ovalDuctsInterferenceTab = new InterferenceTab() {
-				Data = _sas.InsulationSettings.DuctsInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings
+				Data = _configuration.InsulationSettings.DuctsInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings
                 .DuctsInsulations.Insulations
                 .Any(x => x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.FlexDuctPlacementCurve) 
                 != null && x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.FlexDuctPlacementCurve).Interference != null && x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.FlexDuctPlacementCurve).Interference.ShowNotificationCircle)
@@ -256,8 +256,8 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 
 			var ovalDuctsTreeNode = new TreeViewNodeProvider(ovalTreeNodeHeader, ovalTabsProvider, "OvalDucts")
 			{
-				Data = _sas.OvalDuctsConfig,
-				ShowNotificationCircle = _sas.OvalDuctsConfig.ShowNotificationCircle,
+				Data = _configuration.OvalDuctsConfig,
+				ShowNotificationCircle = _configuration.OvalDuctsConfig.ShowNotificationCircle,
 				ImageResourceName = "pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\OvalDuct.png"
 			};
 
@@ -271,16 +271,16 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 			// node key.
 			var pipesFireProtOffsetsTab = new OffsetsTab("pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Side\\PipeOpening.png",
 					CutOpeningMui.GetString("globalCaptionCutOffsets", "Cut Offsets"), "pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\ToolTips\\PipeOpeningToolTip.png") {
-				Data = _sas.InsulationSettings.PipesInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings
+				Data = _configuration.InsulationSettings.PipesInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings
                 .PipesInsulations
                 .Insulations.Any(x => x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesFireProtection)
 				!= null && x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesFireProtection).Offsets != null && x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesFireProtection).Offsets.ShowNotificationCircle)
 			};
 
 			var pipesFireProtJoinOpeningsTab = new JoinOpeningsTab() { 
-				Data = _sas.InsulationSettings.PipesInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings
+				Data = _configuration.InsulationSettings.PipesInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings
                 .PipesInsulations
                 .Insulations.Any(x => x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesFireProtection) != null &&
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesFireProtection).JoinOpenings != null 
@@ -288,8 +288,8 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 			};
 
 			var pipesFireProtInterferenceTab = new InterferenceTab() {
-				Data = _sas.InsulationSettings.PipesInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings
+				Data = _configuration.InsulationSettings.PipesInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings
                 .PipesInsulations.Insulations.Any(x => x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesFireProtection) 
                 != null && x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesFireProtection).Interference != null &&
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesFireProtection).Interference.ShowNotificationCircle)
@@ -306,8 +306,8 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 
 			var pipesFireProtTreeNode = new TreeViewNodeProvider(pipesFireProtTreeNodeHeader, pipesFireProtTabsProvider, "PipesFireProtection")
 			{
-				Data = _sas.PipesFireProtectionConfig,
-				ShowNotificationCircle = _sas.PipesFireProtectionConfig.ShowNotificationCircle,
+				Data = _configuration.PipesFireProtectionConfig,
+				ShowNotificationCircle = _configuration.PipesFireProtectionConfig.ShowNotificationCircle,
 				ImageResourceName = "pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\Pipes.png"
 			};
 
@@ -318,23 +318,23 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 
 			var pipesPlumbingOffsetsTab = new OffsetsTab("pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Side\\PipeOpening.png",
 					CutOpeningMui.GetString("globalCaptionCutOffsets", "Cut Offsets"), "pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\ToolTips\\PipeOpeningToolTip.png") {
-				Data = _sas.InsulationSettings.PipesInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings
+				Data = _configuration.InsulationSettings.PipesInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings
                 .PipesInsulations.Insulations.Any(x => x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesPlumbing)
 				!= null && x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesPlumbing).Offsets != null && x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesPlumbing).Offsets.ShowNotificationCircle)
 			};
 
 			var pipesPlumbingJoinOpeningsTab = new JoinOpeningsTab() { 
-				Data = _sas.InsulationSettings.PipesInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings
+				Data = _configuration.InsulationSettings.PipesInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings
                 .PipesInsulations.Insulations.Any(x => x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesPlumbing) != null 
                 && x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesPlumbing).JoinOpenings != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesPlumbing).JoinOpenings.ShowNotificationCircle)
 			};
 
 			var pipesPlumbingInterferenceTab = new InterferenceTab() {
-				Data = _sas.InsulationSettings.PipesInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings.PipesInsulations.Insulations.Any(x => x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesPlumbing) != null 
+				Data = _configuration.InsulationSettings.PipesInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings.PipesInsulations.Insulations.Any(x => x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesPlumbing) != null 
                 && x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesPlumbing).Interference != null && 
 				x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesPlumbing).Interference.ShowNotificationCircle)
 			};
@@ -350,8 +350,8 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 
 			var pipesPlumbingTreeNode = new TreeViewNodeProvider(pipesPlumbingTreeNodeHeader, pipesPlumbingTabsProvider, "PipesPlumbing")
 			{
-				Data = _sas.PipesPlumbingConfig,
-				ShowNotificationCircle = _sas.PipesPlumbingConfig.ShowNotificationCircle,
+				Data = _configuration.PipesPlumbingConfig,
+				ShowNotificationCircle = _configuration.PipesPlumbingConfig.ShowNotificationCircle,
 				ImageResourceName = "pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\Pipes.png"
 			};
 
@@ -362,23 +362,23 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 
 			var pipesSanitaryOffsetsTab = new OffsetsTab("pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Side\\PipeOpening.png",
 					CutOpeningMui.GetString("globalCaptionCutOffsets", "Cut Offsets"), "pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\ToolTips\\PipeOpeningToolTip.png") {
-				Data = _sas.InsulationSettings.PipesInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings
+				Data = _configuration.InsulationSettings.PipesInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings
                 .PipesInsulations.Insulations.Any(x => x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesSanitary) != null
 				&& x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesSanitary).Offsets != null && x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesSanitary).Offsets.ShowNotificationCircle)
 			};
 
 			var pipesSanitaryJoinOpeningsTab = new JoinOpeningsTab() { 
-				Data = _sas.InsulationSettings.PipesInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings
+				Data = _configuration.InsulationSettings.PipesInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings
                 .PipesInsulations.Insulations.Any(x => x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesSanitary) != null &&
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesSanitary).JoinOpenings != null 
                 && x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesSanitary).JoinOpenings.ShowNotificationCircle)
 			};
 
 			var pipesSanitaryInterferenceTab = new InterferenceTab() {
-				Data = _sas.InsulationSettings.PipesInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings
+				Data = _configuration.InsulationSettings.PipesInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings
                 .PipesInsulations.Insulations.Any(x => x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesSanitary) != null &&
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesSanitary).Interference != null && 
 				x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesSanitary).Interference.ShowNotificationCircle)
@@ -395,8 +395,8 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 
 			var pipesSanitaryTreeNode = new TreeViewNodeProvider(pipesSanitaryTreeNodeHeader, pipesSanitaryTabsProvider, "PipesSanitary")
 			{
-				Data = _sas.PipesSanitaryConfig,
-				ShowNotificationCircle = _sas.PipesSanitaryConfig.ShowNotificationCircle,
+				Data = _configuration.PipesSanitaryConfig,
+				ShowNotificationCircle = _configuration.PipesSanitaryConfig.ShowNotificationCircle,
 				ImageResourceName = "pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\Pipes.png"
 			};
 
@@ -407,24 +407,24 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 
 			var pipesHydronicOffsetsTab = new OffsetsTab("pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Side\\PipeOpening.png",
 					CutOpeningMui.GetString("globalCaptionCutOffsets", "Cut Offsets"), "pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\ToolTips\\PipeOpeningToolTip.png") {
-				Data = _sas.InsulationSettings.PipesInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings
+				Data = _configuration.InsulationSettings.PipesInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings
                 .PipesInsulations.Insulations.Any(x => x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesHydronic) != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesHydronic).Offsets != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesHydronic).Offsets.ShowNotificationCircle)
 			};
 
 			var pipesHydronicJoinOpeningsTab = new JoinOpeningsTab() { 
-				Data = _sas.InsulationSettings.PipesInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings
+				Data = _configuration.InsulationSettings.PipesInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings
                 .PipesInsulations.Insulations.Any(x => x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesHydronic) != null 
                     && x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesHydronic).JoinOpenings != null && 
                     x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesHydronic).JoinOpenings.ShowNotificationCircle)
 			};
 
 			var pipesHydronicInterferenceTab = new InterferenceTab() {
-				Data = _sas.InsulationSettings.PipesInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings
+				Data = _configuration.InsulationSettings.PipesInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings
                 .PipesInsulations.Insulations.Any(x => x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesHydronic) != null &&
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesHydronic).Interference != null && x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurvesHydronic).Interference.ShowNotificationCircle)
 			};
@@ -440,8 +440,8 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 
 			var pipesHydronicTreeNode = new TreeViewNodeProvider(pipesHydronicTreeNodeHeader, pipesHydronicTabsProvider, "PipesHydronic")
 			{
-				Data = _sas.PipesHydronicConfig,
-				ShowNotificationCircle = _sas.PipesHydronicConfig.ShowNotificationCircle,
+				Data = _configuration.PipesHydronicConfig,
+				ShowNotificationCircle = _configuration.PipesHydronicConfig.ShowNotificationCircle,
 				ImageResourceName = "pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\Pipes.png"
 			};
 
@@ -452,24 +452,24 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 
 			var pipesOtherOffsetsTab = new OffsetsTab("pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Side\\PipeOpening.png",
 					CutOpeningMui.GetString("globalCaptionCutOffsets", "Cut Offsets"), "pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\ToolTips\\PipeOpeningToolTip.png") {
-				Data = _sas.InsulationSettings.PipesInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings
+				Data = _configuration.InsulationSettings.PipesInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings
                 .PipesInsulations
                 .Insulations.Any(x => x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.GenericPipesModel) != null
 				&& x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.GenericPipesModel).Offsets != null && x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.GenericPipesModel).Offsets.ShowNotificationCircle)
 			};
 
 			var pipesOtherJoinOpeningsTab = new JoinOpeningsTab() { 
-				Data = _sas.InsulationSettings.PipesInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings
+				Data = _configuration.InsulationSettings.PipesInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings
                 .PipesInsulations.Insulations.Any(x => x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.GenericPipesModel) != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.GenericPipesModel).JoinOpenings != null 
                 && x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.GenericPipesModel).JoinOpenings.ShowNotificationCircle)
 			};
 
 			var pipesOtherInterferenceTab = new InterferenceTab() {
-				Data = _sas.InsulationSettings.PipesInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings
+				Data = _configuration.InsulationSettings.PipesInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings
                 .PipesInsulations.Insulations.Any(x => x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.GenericPipesModel) != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.GenericPipesModel).Interference != null 
                     && x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.GenericPipesModel).Interference.ShowNotificationCircle)
@@ -486,8 +486,8 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 
 			var pipesOtherTreeNode = new TreeViewNodeProvider(pipesOtherTreeNodeHeader, pipesOtherTabsProvider, "PipesOther")
 			{
-				Data = _sas.PipesOtherConfig,
-				ShowNotificationCircle = _sas.PipesOtherConfig.ShowNotificationCircle,
+				Data = _configuration.PipesOtherConfig,
+				ShowNotificationCircle = _configuration.PipesOtherConfig.ShowNotificationCircle,
 				ImageResourceName = "pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\Pipes.png"
 			};
 
@@ -501,21 +501,21 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 			// not one per category. A null set or a null section never raises the circle.
 			var cableTraysOffsetsTab = new OffsetsTab("pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Side\\CableTrayOffset.png",
 					CutOpeningMui.GetString("globalCaptionCutOffsets", "Cut Offsets"), "pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\ToolTips\\CableTrayOffsetToolTip.png") {
-				Data = _sas.InsulationSettings.CableTraysInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings.CableTraysInsulations.Insulations.Any(x => x.OffsetJoinInterferenceSettings != null
+				Data = _configuration.InsulationSettings.CableTraysInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings.CableTraysInsulations.Insulations.Any(x => x.OffsetJoinInterferenceSettings != null
 				&& x.OffsetJoinInterferenceSettings.Offsets != null && x.OffsetJoinInterferenceSettings.Offsets.ShowNotificationCircle)
 			};
 
 			var cableTraysJoinOpeningsTab = new JoinOpeningsTab() {
-				Data = _sas.InsulationSettings.CableTraysInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings
+				Data = _configuration.InsulationSettings.CableTraysInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings
                 .CableTraysInsulations.Insulations.Any(x => x.OffsetJoinInterferenceSettings != null && 
 				x.OffsetJoinInterferenceSettings.JoinOpenings != null && x.OffsetJoinInterferenceSettings.JoinOpenings.ShowNotificationCircle)
 			};
 
 			var cableTraysInterferenceTab = new InterferenceTab() {
-				Data = _sas.InsulationSettings.CableTraysInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings.CableTraysInsulations.Insulations.Any(x => x.OffsetJoinInterferenceSettings != null 
+				Data = _configuration.InsulationSettings.CableTraysInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings.CableTraysInsulations.Insulations.Any(x => x.OffsetJoinInterferenceSettings != null 
                 && x.OffsetJoinInterferenceSettings.Interference != null && x.OffsetJoinInterferenceSettings.Interference.ShowNotificationCircle)
 			};
 
@@ -530,8 +530,8 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 
 			var cableTraysTreeNode = new TreeViewNodeProvider(cableTraysTreeNodeHeader, cableTraysTabsProvider, "CableTrays")
 			{
-				Data = _sas.CableTraysConfig,
-				ShowNotificationCircle = _sas.CableTraysConfig.ShowNotificationCircle,
+				Data = _configuration.CableTraysConfig,
+				ShowNotificationCircle = _configuration.CableTraysConfig.ShowNotificationCircle,
 				ImageResourceName = "pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\CableTrays.png"
 			};
 
@@ -542,21 +542,21 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 
   			var conduitsOffsetsTab = new OffsetsTab("pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Side\\ConduitOpening.png",
 					CutOpeningMui.GetString("globalCaptionCutOffsets", "Cut Offsets"), "pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\ToolTips\\ConduitOpeningToolTip.png") {
-				Data = _sas.InsulationSettings.ConduitsInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings.ConduitsInsulations.Insulations.Any(x => x.OffsetJoinInterferenceSettings
+				Data = _configuration.InsulationSettings.ConduitsInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings.ConduitsInsulations.Insulations.Any(x => x.OffsetJoinInterferenceSettings
 				!= null && x.OffsetJoinInterferenceSettings.Offsets != null && x.OffsetJoinInterferenceSettings.Offsets.ShowNotificationCircle)
 			};
 
 			var conduitsJoinOpeningsTab = new JoinOpeningsTab() {
-				Data = _sas.InsulationSettings.ConduitsInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings.
+				Data = _configuration.InsulationSettings.ConduitsInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings.
                 ConduitsInsulations.Insulations.Any(x => x.OffsetJoinInterferenceSettings != null 
                 &&  x.OffsetJoinInterferenceSettings.JoinOpenings != null && x.OffsetJoinInterferenceSettings.JoinOpenings.ShowNotificationCircle)
 			};
 
 			var conduitsInterferenceTab = new InterferenceTab() {
-				Data = _sas.InsulationSettings.ConduitsInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings.
+				Data = _configuration.InsulationSettings.ConduitsInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings.
                 ConduitsInsulations.Insulations.Any(x => x.OffsetJoinInterferenceSettings != null
                 && x.OffsetJoinInterferenceSettings.Interference != null && x.OffsetJoinInterferenceSettings.Interference.ShowNotificationCircle)
 			};
@@ -572,8 +572,8 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 
 			var conduitsTreeNode = new TreeViewNodeProvider(conduitsTreeNodeHeader, conduitsTabsProvider, "Conduits")
 			{
-				Data = _sas.ConduitsConfig,
-				ShowNotificationCircle = _sas.ConduitsConfig.ShowNotificationCircle,
+				Data = _configuration.ConduitsConfig,
+				ShowNotificationCircle = _configuration.ConduitsConfig.ShowNotificationCircle,
 				ImageResourceName = "pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\Conduits.png"
 			};
 
@@ -584,21 +584,21 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 
   			var beamsOffsetsTab = new OffsetsTab("pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Side\\CableTrayOffset.png",
 					CutOpeningMui.GetString("globalCaptionCutOffsets", "Cut Offsets"), "pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\ToolTips\\CableTrayOffsetToolTip.png") {
-				Data = _sas.InsulationSettings.BeamsInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings.BeamsInsulations.Insulations.Any(x => x.OffsetJoinInterferenceSettings
+				Data = _configuration.InsulationSettings.BeamsInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings.BeamsInsulations.Insulations.Any(x => x.OffsetJoinInterferenceSettings
 				!= null && x.OffsetJoinInterferenceSettings.Offsets != null && x.OffsetJoinInterferenceSettings.Offsets.ShowNotificationCircle)
 			};
 
 			var beamsJoinOpeningsTab = new JoinOpeningsTab() {
-				Data = _sas.InsulationSettings.BeamsInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings.BeamsInsulations.Insulations
+				Data = _configuration.InsulationSettings.BeamsInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings.BeamsInsulations.Insulations
                 .Any(x => x.OffsetJoinInterferenceSettings != null && x.OffsetJoinInterferenceSettings.JoinOpenings != null 
                 && x.OffsetJoinInterferenceSettings.JoinOpenings.ShowNotificationCircle)
 			};
 
 			var beamsInterferenceTab = new InterferenceTab() {
-				Data = _sas.InsulationSettings.BeamsInsulations,
-                ShowNotificationCircle = _sas.InsulationSettings.BeamsInsulations.Insulations.Any(x => x.OffsetJoinInterferenceSettings != null 
+				Data = _configuration.InsulationSettings.BeamsInsulations,
+                ShowNotificationCircle = _configuration.InsulationSettings.BeamsInsulations.Insulations.Any(x => x.OffsetJoinInterferenceSettings != null 
                 && x.OffsetJoinInterferenceSettings.Interference != null && x.OffsetJoinInterferenceSettings.Interference.ShowNotificationCircle)
 			};
 
@@ -613,8 +613,8 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 
 			var beamsTreeNode = new TreeViewNodeProvider(beamsTreeNodeHeader, beamsTabsProvider, "Beams")
 			{
-				Data = _sas.BeamsConfig,
-				ShowNotificationCircle = _sas.BeamsConfig.ShowNotificationCircle,
+				Data = _configuration.BeamsConfig,
+				ShowNotificationCircle = _configuration.BeamsConfig.ShowNotificationCircle,
 				ImageResourceName = "pack://application:,,,/RenneNex.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\Beams64x64.png"
 			};
 
@@ -622,10 +622,10 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 			#endregion Beams
 
 			// The refresh is run once by hand after every node has been added. Called any earlier,
-			// the loop in SettingsChangeed would find fewer nodes and those tabs would start with
+			// the loop in SettingsChanged would find fewer nodes and those tabs would start with
 			// images that do not match the configuration. Null sender and args are fine because
 			// the handler reads neither of them.
-			SettingsChangeed(null, null);
+			SettingsChanged(null, null);
 		}
 	/// <summary>
 	/// Runs for every PropertyChanged of the configuration, whichever property changed, and also
@@ -633,7 +633,7 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 	/// values set in InitTabs are never recomputed here. Because of the outer catch, no exception
 	/// from the refresh travels back to the code that raised the event.
 	/// </summary>
-	public void SettingsChangeed(object sender, PropertyChangedEventArgs e)
+	public void SettingsChanged(object sender, PropertyChangedEventArgs e)
 	{
 		try
 		{
@@ -653,7 +653,7 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 						// a wrong signature makes Invoke throw. Every one of these cases lands in
 						// the empty catch below, which skips only that tab and goes on refreshing
 						// the rest.
-						tab.GetType().GetMethod("RefreshTabImages").Invoke(tab, new object[] { SAS });
+						tab.GetType().GetMethod("RefreshTabImages").Invoke(tab, new object[] { Configuration });
 					}
 					catch { }
 				}
@@ -683,7 +683,7 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 		/// </summary>
 		public ConfigurationVM CollectCurrentConfiguration()
 		{
-			return _sas;
+			return _configuration;
 		}
 
 	}

@@ -81,7 +81,7 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
         }
 
         /// <summary>
-        /// Returns the current configuration's SAS only when the dialog closes with true. It
+        /// Returns the current configuration only when the dialog closes with true. It
         /// returns null on cancel, on a null result, or when the window is already open.
         /// </summary>
         public static ConfigurationVM ShowFormForConfigEdit(string title, UIApplication uiApp, string helpURl, ConfigurationVM initialConfig, FormState formState)
@@ -125,7 +125,7 @@ namespace RenneNex.CutOpening.Structural.MepOpenings.MepOpeningsConfig
                 {
                     // Reads from the manager after the dialog closes, not from initialConfig, so
                     // any selection made in the window is returned.
-                    return resh.ConfigManager.GetCurentConfigVM().SAS ;
+                    return resh.ConfigManager.GetCurentConfigVM().Configuration ;
                 }
             }
 
