@@ -14,12 +14,11 @@ namespace RenneNex.CutOpening.Mui
             string mlCode,
             string defaultValue = "")
         {
-            string defaultWith = Ac.Mui.Localization.GetString(
+            return Ac.Mui.Localization.GetString(
                 Assembly.GetExecutingAssembly(),
                 mlCode,
                 defaultValue,
                 null);
-            return defaultWith;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -37,12 +36,11 @@ namespace RenneNex.CutOpening.Mui
                     : defaultValue;
 
             const string defaultCultureName = "";
-            var defaultWith = Ac.Mui.Localization.GetString(
+            return Ac.Mui.Localization.GetString(
                 Assembly.GetExecutingAssembly(),
                 mlCode,
                 defaultValue,
                 defaultCultureName);
-            return defaultWith;
         }
     }
 
