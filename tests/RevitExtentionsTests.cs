@@ -18,7 +18,7 @@ namespace RenneNex.Tests
         {
             var map = messages.ToDictionary(m => new FailureMessageAccessor(m.id),
                 m => (IList<FailureResolutionType>)Enumerable.Repeat(FailureResolutionType.Default, m.attempts).ToList());
-            return new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor("Replace", map));
+            return new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor(map));
         }
 
         [Test]

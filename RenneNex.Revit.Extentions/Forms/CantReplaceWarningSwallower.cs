@@ -11,13 +11,7 @@ namespace RenneNex.Revit.Extentions.Forms
         PreprocessFailures(
           FailuresAccessor failuresAccessor)
         {
-            IList<FailureResolutionType> failureResolutionTypes
-              = new List<FailureResolutionType>();
-            IList<FailureMessageAccessor> failurMessages = new List<FailureMessageAccessor>();
-            IList<FailureMessageAccessor> fma_list = failuresAccessor.GetFailureMessages();
-
-            string transactionName = failuresAccessor.GetTransactionName();
-            foreach (FailureMessageAccessor fma in fma_list)
+            foreach (FailureMessageAccessor fma in failuresAccessor.GetFailureMessages())
             {
                 // Checked first, so a message with three or more attempted resolution types always
                 // rolls back with the dialog. The first match returns, leaving later messages

@@ -6,12 +6,12 @@ namespace RenneNex.Revit.Extentions.Common.Controls
     public class ListViewItemSorterForDefaultIndexes :
         IComparer<ListViewFieldsOrderListClass>
     {
-        public int Compare(ListViewFieldsOrderListClass index1,
-            ListViewFieldsOrderListClass index2)
+        public int Compare(ListViewFieldsOrderListClass first,
+            ListViewFieldsOrderListClass second)
         {
             // Ascending by default position only; current position is ignored. A null entry
             // throws.
-            return index1.defaultIndex.CompareTo(index2.defaultIndex);
+            return first.defaultIndex.CompareTo(second.defaultIndex);
         }
     }
 }
