@@ -191,15 +191,15 @@ namespace RenneNex.Utilities.AppDomainUtils
 								// If the file is locked or cannot be deleted, fall back to the
 								// first free numbered name, e.g. "a.xml" becomes "a1.xml" or
 								// "a2.xml".
-								int num = 1;
+								int index = 1;
 								do
 								{
 									// The number is taken from the original FileName. Any
 									// subfolder in FileName is dropped here and the file goes into
 									// directoryName.
-									string path2 = Path.GetFileNameWithoutExtension(FileName) + num.ToString() + Path.GetExtension(FileName);
-									result = Path.Combine(directoryName, path2);
-									num++;
+									string indexedName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
+									result = Path.Combine(directoryName, indexedName);
+									index++;
 								}
 								while (File.Exists(result));
 							}
@@ -207,12 +207,12 @@ namespace RenneNex.Utilities.AppDomainUtils
 						}
 					case FileExistsAction.AddIndex:
 						{
-							int num2 = 1;
+							int index = 1;
 							do
 							{
-								string path3 = Path.GetFileNameWithoutExtension(FileName) + num2.ToString() + Path.GetExtension(FileName);
-								result = Path.Combine(directoryName, path3);
-								num2++;
+								string indexedName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
+								result = Path.Combine(directoryName, indexedName);
+								index++;
 							}
 							while (File.Exists(result));
 							break;
@@ -287,14 +287,14 @@ namespace RenneNex.Utilities.AppDomainUtils
 							}
 							catch (Exception)
 							{
-								int num = 1;
+								int index = 1;
 								do
 								{
-									string path2 = Path.GetFileNameWithoutExtension(FileName) + num.ToString() + Path.GetExtension(FileName);
+									string indexedName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
 									// Indexed names are put straight into Folder, so any subfolder
 									// from FileName is dropped.
-									result = Path.Combine(Folder, path2);
-									num++;
+									result = Path.Combine(Folder, indexedName);
+									index++;
 								}
 								while (File.Exists(result));
 							}
@@ -302,12 +302,12 @@ namespace RenneNex.Utilities.AppDomainUtils
 						}
 					case FileExistsAction.AddIndex:
 						{
-							int num2 = 1;
+							int index = 1;
 							do
 							{
-								string path3 = Path.GetFileNameWithoutExtension(FileName) + num2.ToString() + Path.GetExtension(FileName);
-								result = Path.Combine(Folder, path3);
-								num2++;
+								string indexedName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
+								result = Path.Combine(Folder, indexedName);
+								index++;
 							}
 							while (File.Exists(result));
 							break;
@@ -393,12 +393,12 @@ namespace RenneNex.Utilities.AppDomainUtils
 							}
 							catch (Exception)
 							{
-								int num = 1;
+								int index = 1;
 								do
 								{
-									string path2 = Path.GetFileNameWithoutExtension(FileName) + num.ToString() + Path.GetExtension(FileName);
-									result = Path.Combine(directoryName, path2);
-									num++;
+									string indexedName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
+									result = Path.Combine(directoryName, indexedName);
+									index++;
 								}
 								while (File.Exists(result));
 							}
@@ -406,12 +406,12 @@ namespace RenneNex.Utilities.AppDomainUtils
 						}
 					case FileExistsAction.AddIndex:
 						{
-							int num2 = 1;
+							int index = 1;
 							do
 							{
-								string path3 = Path.GetFileNameWithoutExtension(FileName) + num2.ToString() + Path.GetExtension(FileName);
-								result = Path.Combine(directoryName, path3);
-								num2++;
+								string indexedName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
+								result = Path.Combine(directoryName, indexedName);
+								index++;
 							}
 							while (File.Exists(result));
 							break;
@@ -450,8 +450,8 @@ namespace RenneNex.Utilities.AppDomainUtils
 				}
 			}
 			// Any existing file is deleted first, so a failed serialize leaves no file at all.
-			string path2 = GetFullPath(directoryName, sFileName, FileExistsAction.Delete);
-			Serializer.SerializeXml(oSerializationObject, path2);
+			string fullPath = GetFullPath(directoryName, sFileName, FileExistsAction.Delete);
+			Serializer.SerializeXml(oSerializationObject, fullPath);
 		}
 		public static void DeleteFile(string sFileName)
 		{
@@ -517,12 +517,12 @@ namespace RenneNex.Utilities.AppDomainUtils
 							}
 							catch (Exception)
 							{
-								int num = 1;
+								int index = 1;
 								do
 								{
-									string path = Path.GetFileNameWithoutExtension(FileName) + num.ToString() + Path.GetExtension(FileName);
-									result = Path.Combine(folder, path);
-									num++;
+									string indexedName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
+									result = Path.Combine(folder, indexedName);
+									index++;
 								}
 								while (File.Exists(result));
 							}
@@ -530,12 +530,12 @@ namespace RenneNex.Utilities.AppDomainUtils
 						}
 					case FileExistsAction.AddIndex:
 						{
-							int num2 = 1;
+							int index = 1;
 							do
 							{
-								string path2 = Path.GetFileNameWithoutExtension(FileName) + num2.ToString() + Path.GetExtension(FileName);
-								result = Path.Combine(folder, path2);
-								num2++;
+								string indexedName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
+								result = Path.Combine(folder, indexedName);
+								index++;
 							}
 							while (File.Exists(result));
 							break;
