@@ -1,7 +1,5 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
-using System;
-using System.Collections.Generic;
 
 namespace RenneNex.Revit.Extentions.Forms
 {
